@@ -96,11 +96,8 @@ namespace WebBro
                         string b = get_first_elem(z, "AllComAgendaDate"); //date
                         string c = get_first_elem(z, "AllComAgendaDateText"); //date_text
                         string d = get_first_elem(z, "AllComAgendaComNameText"); //title
-                        // The first committee match uses assignment, so it starts the relevance
-                        // string. If more than one committee matches, only the last one is kept.
-                        // Later matches append.
                         foreach (string k in vaadot)
-                            if (d.IndexOf(k) != -1) relevance = k + "(ועדה), ";
+                            if (d.IndexOf(k) != -1) relevance += k + "(ועדה), ";
                         string e = get_first_elem(z, "AllComAgendaText"); //description
                         foreach (string k in clali)
                             if (e.IndexOf(k) != -1) relevance += k + "(כללי), ";
