@@ -106,11 +106,11 @@ namespace WebBro
 
                         string f = get_first_elem(z, "ComAgendaInviteesText"); //invites
                         // Removes the label prefix so that only the invitee names remain.
-                        f = f.Replace("מוזמנים:", "");
+                        f = f?.Replace("מוזמנים:", "");
                         foreach (string k in mozmznim)
-                            if (f.IndexOf(k) != -1) relevance += k + "(מוזמן), ";
+                            if (f != null && f.IndexOf(k) != -1) relevance += k + "(מוזמן), ";
                         string g = get_first_elem(z, "ComAgendaLocationText"); //place
-                        g = g.Replace("מקום הישיבה:", "");
+                        g = g?.Replace("מקום הישיבה:", "");
 
                         string line_more = "";
                         string line_live = "";

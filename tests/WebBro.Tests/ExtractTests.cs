@@ -81,6 +81,11 @@ namespace WebBro.Tests
             Assert.Equal("", rows[1][1]);
             Assert.Equal(new[] { " מרכז טאוב", " חדר 1" }, new[] { rows[0][7], rows[0][8] });
             Assert.Equal(new[] { "", "" }, new[] { rows[1][7], rows[1][8] });
+
+            // A meeting with no invitees or place section at all.
+            rows = Extract(Agenda.Replace("<div class=\"ComAgendaInviteesText\">מוזמנים:</div>", "").Replace("<div class=\"ComAgendaLocationText\">מקום הישיבה:</div>", ""));
+            Assert.Equal(new string[] { "", null, null }, new[] { rows[1][1], rows[1][7], rows[1][8] });
+            Assert.DoesNotContain("<strong>מקום הישיבה</strong>", rows[1][2]);
         }
 
         [Fact]
