@@ -19,7 +19,7 @@ namespace WebBro
                             "המשרד לשוויון חברתי"};
 
         string[] names = { "ניצן הורוביץ","מירב מיכאלי","תמר זנדברג","אסנת מארק", "יאיר גולן"};
-        string[] mozmznim = { "המכון הישראלי לדמוקרטיה", "אדם טבע ודין", "עמותת צלול", "עיר עמים", "ועדת המעקב לענייני החינוך הערבי", "ועד ראשי הרשויות הערביות", "ועדת המעקב העליונה", "עמותת יוזמות אברהם", "מרכז אמאן", "מרכז עדאלה", "האגודה לזכויות האזרח בישראל", "שתי\"ל", "הקרן החדשה לישראל", "תנועת אני שולמן", "המועצה לענף הלול", "ארגון מגדלי עופות", "יצרני ומשווקי ביצים", "תנועת המושבים", "האינטרס שלנו", "המשמר החברתי", "לובי 99", "מועצת המכינות הקדם צבאיות", "רופאים לזכויות אדם", "שוברים שתיקה", "יש דין", "המוקד להגנת הפרט", "תנועת נאמני תורה ועבודה", "קולך - פורום נשים דתיות", "עמותת עתים", "מרכז צדק לנשים", "יד לאישה", "ארגוני נשים", "עיקר - קואליציית ארגוגנים לזכויות הנגונה ומסורבות הגט", "מרכז מוסאווה", "המועצה לשידורי כבלים ולשידורי לוויין", "מועצת יש\"ע", "התאחדות האיכרים והחקלאים בישראל", "נשיאות המגזר העסקי", "פורום ארלוזורוב - לקידום העסקה הוגנת ורווחה חברתית", "התאחדות חקלאי ישראל", "תנועת המושבים", "ארגון מגדלי עופות", "יצרני ומשווקי ביצים", "עמותת נשים נגד אלימות", "מרכז טאוב", "פורום קהלת", "אוניברסיטת בן גוריון בנגב", "אם תרצו", "ההסתדרות הציונית העולמית", "מכון מתווים", "מכון ירושלים לאסטרטגיה ולביטחון", "המטה לביטחון לאומי", "התנועה לאיכות השלטון", "אלומה", "ארגוני נשים", "עמותת הורות משותפת - טובת הילד", "פורום קפה שפירא", "רבנים לזכויות אדם", "שדולת הנשים בישראל", "התנועה לקידום שוויון בהורות", "מרכז צדק לנשים", "מרכז רקמן לקידום מעמד האשה" };
+        string[] mozmanim = { "המכון הישראלי לדמוקרטיה", "אדם טבע ודין", "עמותת צלול", "עיר עמים", "ועדת המעקב לענייני החינוך הערבי", "ועד ראשי הרשויות הערביות", "ועדת המעקב העליונה", "עמותת יוזמות אברהם", "מרכז אמאן", "מרכז עדאלה", "האגודה לזכויות האזרח בישראל", "שתי\"ל", "הקרן החדשה לישראל", "תנועת אני שולמן", "המועצה לענף הלול", "ארגון מגדלי עופות", "יצרני ומשווקי ביצים", "תנועת המושבים", "האינטרס שלנו", "המשמר החברתי", "לובי 99", "מועצת המכינות הקדם צבאיות", "רופאים לזכויות אדם", "שוברים שתיקה", "יש דין", "המוקד להגנת הפרט", "תנועת נאמני תורה ועבודה", "קולך - פורום נשים דתיות", "עמותת עתים", "מרכז צדק לנשים", "יד לאישה", "ארגוני נשים", "עיקר - קואליציית ארגוגנים לזכויות הנגונה ומסורבות הגט", "מרכז מוסאווה", "המועצה לשידורי כבלים ולשידורי לוויין", "מועצת יש\"ע", "התאחדות האיכרים והחקלאים בישראל", "נשיאות המגזר העסקי", "פורום ארלוזורוב - לקידום העסקה הוגנת ורווחה חברתית", "התאחדות חקלאי ישראל", "תנועת המושבים", "ארגון מגדלי עופות", "יצרני ומשווקי ביצים", "עמותת נשים נגד אלימות", "מרכז טאוב", "פורום קהלת", "אוניברסיטת בן גוריון בנגב", "אם תרצו", "ההסתדרות הציונית העולמית", "מכון מתווים", "מכון ירושלים לאסטרטגיה ולביטחון", "המטה לביטחון לאומי", "התנועה לאיכות השלטון", "אלומה", "ארגוני נשים", "עמותת הורות משותפת - טובת הילד", "פורום קפה שפירא", "רבנים לזכויות אדם", "שדולת הנשים בישראל", "התנועה לקידום שוויון בהורות", "מרכז צדק לנשים", "מרכז רקמן לקידום מעמד האשה" };
         string[] clali = { "הפרטה", "יבוא", "שוק הגז", "מזרח ירושלים", "חברה ערבית", "ישובים ערבים", "בג\"ץ", "אנרגיות מתחדשות", "או\"ם", "מכסות ביצים", "מכסות חלב", "משק החלב", "ענף הלול", "מכס", "יבוא", "מכינות קדם צבאיות", "בדואים", "בנייה בלתי חוקית", "יו\"ש", "יהודה ושומרון", "פלסטינים", "ערביי ישראל", "גדה מערבית", "ההתיישבות הצעירה", "תחבורה ציבורית בשבת", "חרדים", "חברה חרדית", "אישה שניה", "מסתננים", "הגירה", "הסתננות", "סירובי גט", "סרבני גט", "בית הדין הרבני", "זכויות אדם", "חוק הלאום", "עגינות", "תאגיד השידור הציבורי", "פרקליטות", "ענף הלול", "מוסדות החמ\"ד", "אוניברסיטת בן גוריון בנגב", "השכר הממוצע במשק", "ירושלים", "גיוס נשים", "נשים בצה\"ל", "דרום תל אביב", "פליטים", "מסתננים", "זנות", "המנהל האזרחי", "משרד החוץ", "מדיניות חוץ", "עסקים קנטים", "פנסיה", "פנסיות", "זהות יהודית", "ההעלאת גיל הפרישה", "קליטת עולים", "דו קיום", "לגליזציה", "אלימות במשפחה", "הפרטה", "הפרטת" };
 
         public Form1()
@@ -35,12 +35,12 @@ namespace WebBro
         string get_first_elem(XElement root, string class_name)
         {
             Regex rgx = new Regex("\\s+");
-            foreach (var el3 in root.Descendants("div").Where(el3 => (string)el3.Attribute("class") == class_name))
+            foreach (var div in root.Descendants("div").Where(div => (string)div.Attribute("class") == class_name))
             {
-                string result3 = el3.Value.Trim();
-                result3 = rgx.Replace(result3, " ");
-                Console.WriteLine(result3);
-                return result3;
+                string text = div.Value.Trim();
+                text = rgx.Replace(text, " ");
+                Console.WriteLine(text);
+                return text;
             }
             return null;
         }
@@ -75,14 +75,14 @@ namespace WebBro
             // i counts meetings from 1. It numbers the grid rows and also selects the matching
             // link cell.
             int i = 1;
-            string s = "";
+            string clean_txt = "";
             foreach (var el in parents_with_date)
             {
-                var keywords = el.Descendants("table").Select(el2 => el2);
+                var tables = el.Descendants("table").Select(el2 => el2);
                 bool is_first_time = true;
                 // The first table in each date cell is skipped. Every table after it is treated as
                 // one meeting.
-                foreach (var z in keywords)
+                foreach (var meeting in tables)
                 {
                     if (is_first_time)
                         is_first_time = false;
@@ -93,24 +93,24 @@ namespace WebBro
 
                         string html = "";
                         string relevance = "";
-                        string b = get_first_elem(z, "AllComAgendaDate"); //date
-                        string c = get_first_elem(z, "AllComAgendaDateText"); //date_text
-                        string d = get_first_elem(z, "AllComAgendaComNameText"); //title
+                        string meeting_date = get_first_elem(meeting, "AllComAgendaDate");
+                        string meeting_date_text = get_first_elem(meeting, "AllComAgendaDateText");
+                        string meeting_title = get_first_elem(meeting, "AllComAgendaComNameText");
                         foreach (string k in vaadot)
-                            if (d.IndexOf(k) != -1) relevance += k + "(ועדה), ";
-                        string e = get_first_elem(z, "AllComAgendaText"); //description
+                            if (meeting_title.IndexOf(k) != -1) relevance += k + "(ועדה), ";
+                        string meeting_description = get_first_elem(meeting, "AllComAgendaText");
                         foreach (string k in clali)
-                            if (e.IndexOf(k) != -1) relevance += k + "(כללי), ";
+                            if (meeting_description.IndexOf(k) != -1) relevance += k + "(כללי), ";
                         foreach (string k in names)
-                            if (e.IndexOf(k) != -1) relevance += k + "(שם), ";
+                            if (meeting_description.IndexOf(k) != -1) relevance += k + "(שם), ";
 
-                        string f = get_first_elem(z, "ComAgendaInviteesText"); //invites
+                        string meeting_invites = get_first_elem(meeting, "ComAgendaInviteesText");
                         // Removes the label prefix so that only the invitee names remain.
-                        f = f?.Replace("מוזמנים:", "");
-                        foreach (string k in mozmznim)
-                            if (f != null && f.IndexOf(k) != -1) relevance += k + "(מוזמן), ";
-                        string g = get_first_elem(z, "ComAgendaLocationText"); //place
-                        g = g?.Replace("מקום הישיבה:", "");
+                        meeting_invites = meeting_invites?.Replace("מוזמנים:", "");
+                        foreach (string k in mozmanim)
+                            if (meeting_invites != null && meeting_invites.IndexOf(k) != -1) relevance += k + "(מוזמן), ";
+                        string meeting_place = get_first_elem(meeting, "ComAgendaLocationText");
+                        meeting_place = meeting_place?.Replace("מקום הישיבה:", "");
 
                         string line_more = "";
                         string line_live = "";
@@ -122,7 +122,7 @@ namespace WebBro
                             k_num++;
                             if (k_num == i)
                             {
-                                var links = pt.Descendants("div").Where(el4 => (string)el4.Attribute("class") == "ComAgendaProductsDiv");
+                                var links = pt.Descendants("div").Where(div => (string)div.Attribute("class") == "ComAgendaProductsDiv");
                                 bool first = true;
                                 bool second = true;
                                 // The first link div gives the background-material link and the
@@ -173,32 +173,32 @@ namespace WebBro
                             sb.Append("<div dir =\"rtl\" style=\"text-align:justify\">");
                             sb.Append("<p style =\"text-align:justify;margin:10px 0;padding:0;color:#757575;font-family:Helvetica;font-size:16px;line-height:150%\">");
                             sb.Append("<strong style =\"font-family:lucida sans unicode,lucida grande,sans-serif;font-size:14px\"><font style=\"vertical-align:inherit\"><font style=\"vertical-align:inherit\">");
-                            sb.Append(d);
+                            sb.Append(meeting_title);
                             sb.Append(", </font></font></strong><font face=\"lucida sans unicode, lucida grande, sans-serif\">");
                             sb.Append("<span style =\"font-size:14px\">");
                             sb.Append("<font style =\"vertical-align:inherit\">");
                             sb.Append("<font style =\"vertical-align:inherit\">");
                             sb.Append("<strong>");
-                            sb.Append(c);
+                            sb.Append(meeting_date_text);
                             sb.Append("</strong>.<br>");
                             sb.Append("<br/>");
                             sb.Append("<strong> נושא הדיון </strong>: ");
-                            sb.Append(e);
+                            sb.Append(meeting_description);
                             sb.Append(".<br>");
                             sb.Append("<br/>");
                             // The invitees and place sections are left out when their text is
                             // empty. The links below are handled the same way.
-                            if (f != null && f.ToString() != "")
+                            if (meeting_invites != null && meeting_invites.ToString() != "")
                             {
                                 sb.Append("<strong> מוזמנים </strong>: ");
-                                sb.Append(f);
+                                sb.Append(meeting_invites);
                             }
                             sb.Append("</font></font></span></font></p>");
                             sb.Append("<div style =\"text-align:justify\">");
-                            if (g != null && g.ToString() != "")
+                            if (meeting_place != null && meeting_place.ToString() != "")
                             {
                                 sb.Append("<font face =\"lucida sans unicode, lucida grande, sans-serif\"><span style=\"font-size:14px\"><font style=\"vertical-align:inherit\"><font style=\"vertical-align:inherit\"><strong>מקום הישיבה</strong>: ");
-                                sb.Append(g);
+                                sb.Append(meeting_place);
                                 sb.Append(".</font></font></span></font>");
                             }
                             sb.Append("<ul>");
@@ -227,17 +227,17 @@ namespace WebBro
                         // The argument order must match the designer's column order: number,
                         // relevant, pattern, date, date_text, title, description, invites, place,
                         // link_more, link_live.
-                        dataGridView1.Rows.Add(i.ToString(), relevance, html, b, c, d, e, f, g, line_more, line_live);
+                        dataGridView1.Rows.Add(i.ToString(), relevance, html, meeting_date, meeting_date_text, meeting_title, meeting_description, meeting_invites, meeting_place, line_more, line_live);
                         // Collects the raw markup of each meeting table. It is written to
                         // clean_txt.html in the working directory after the loop.
-                        s += z?.ToString();
+                        clean_txt += meeting?.ToString();
                         i++;
                     }
                 }
             }
             // After the loop, i is the meeting count plus one.
             Console.WriteLine(i + ": end");
-            File.WriteAllText(@".\\clean_txt.html", s);
+            File.WriteAllText(@".\\clean_txt.html", clean_txt);
 
         }
 
