@@ -78,7 +78,7 @@ namespace WebBro
             string clean_txt = "";
             foreach (var el in parents_with_date)
             {
-                var tables = el.Descendants("table").Select(el2 => el2);
+                var tables = el.Descendants("table");
                 bool is_first_time = true;
                 // The first table in each date cell is skipped. Every table after it is treated as
                 // one meeting.
@@ -188,21 +188,21 @@ namespace WebBro
                             sb.Append("<br/>");
                             // The invitees and place sections are left out when their text is
                             // empty. The links below are handled the same way.
-                            if (meeting_invites != null && meeting_invites.ToString() != "")
+                            if (meeting_invites != null && meeting_invites != "")
                             {
                                 sb.Append("<strong> מוזמנים </strong>: ");
                                 sb.Append(meeting_invites);
                             }
                             sb.Append("</font></font></span></font></p>");
                             sb.Append("<div style =\"text-align:justify\">");
-                            if (meeting_place != null && meeting_place.ToString() != "")
+                            if (meeting_place != null && meeting_place != "")
                             {
                                 sb.Append("<font face =\"lucida sans unicode, lucida grande, sans-serif\"><span style=\"font-size:14px\"><font style=\"vertical-align:inherit\"><font style=\"vertical-align:inherit\"><strong>מקום הישיבה</strong>: ");
                                 sb.Append(meeting_place);
                                 sb.Append(".</font></font></span></font>");
                             }
                             sb.Append("<ul>");
-                            if (line_more != null && line_more.ToString() != "")
+                            if (line_more != null && line_more != "")
                             {
                                 sb.Append("<li style =\"text-align:justify\"><span style=\"font-family:lucida sans unicode,lucida grande,sans-serif\"><span style=\"font-size:14px\"><strong>לחומרי הרקע לדיון</strong> לחצו <a href=\"");
                                 sb.Append(line_more);
@@ -211,7 +211,7 @@ namespace WebBro
                                 sb.Append("\">כאן</a>.</span></span></li>");
                             }
 
-                            if (line_live != null && line_live.ToString() != "")
+                            if (line_live != null && line_live != "")
                             {
                                 sb.Append("<li style =\"text-align:justify\"><span style=\"font-size:14px\"><span style=\"font-family:lucida sans unicode,lucida grande,sans-serif\"><strong>להרשמה לדיון</strong> לחצו <a href=\"");
                                 sb.Append(line_live);
@@ -230,7 +230,7 @@ namespace WebBro
                         dataGridView1.Rows.Add(i.ToString(), relevance, html, meeting_date, meeting_date_text, meeting_title, meeting_description, meeting_invites, meeting_place, line_more, line_live);
                         // Collects the raw markup of each meeting table. It is written to
                         // clean_txt.html in the working directory after the loop.
-                        clean_txt += meeting?.ToString();
+                        clean_txt += meeting.ToString();
                         i++;
                     }
                 }
